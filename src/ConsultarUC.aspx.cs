@@ -100,7 +100,7 @@ public partial class Inventario_ConsultaUC : System.Web.UI.Page
    {
         string IdUC;
         IdUC = ((GridView)sender).Rows[e.NewEditIndex].Cells[0].Text;
-        Anthem.Manager.RegisterClientScriptBlock(this.GetType(), "_confirm_", "window.open('ConsultarUCVisor2.aspx?IdUnidad=" + IdUC + "');", false);
+        Anthem.Manager.RegisterClientScriptBlock(this.GetType(), "_confirm_", "window.open('ConsultarUCVisor.aspx?IdUnidad=" + IdUC + "');", false);
         e.NewEditIndex = -1;
     }
 
@@ -129,7 +129,7 @@ public partial class Inventario_ConsultaUC : System.Web.UI.Page
         parameters += "&Serie=" + IdSerie.ToString();
         parameters += "&SubSerie=" + IdSubSerie.ToString();
         
-        Anthem.Manager.RegisterStartupScript(this.GetType(), "pop", "window.open('ConsultarUCVisor2.aspx?" + parameters + "');", true);
+        Anthem.Manager.RegisterStartupScript(this.GetType(), "pop", "window.open('ConsultarInventarioVisor.aspx?" + parameters + "');", true);
 
     }
 
