@@ -15,6 +15,7 @@ public partial class Consultas_ConsultaInventarioVisor : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        Util.ValidarUsuarioAcceso("ConsultarInventario.aspx");
  
         if (!IsPostBack)
         {

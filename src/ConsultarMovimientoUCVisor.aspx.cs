@@ -8,6 +8,7 @@ public partial class Consultas_ConsultaMovimientoUCVisor : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        Util.ValidarUsuarioAcceso("ConsultarMovimientoUC.aspx");
         if (!IsPostBack)
         {
             string NumeroUC = Request.QueryString["NumeroUC"];

@@ -12,6 +12,7 @@ public partial class Consultas_ConsultaMovimientoVisor : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        Util.ValidarUsuarioAcceso("ConsultarMovimientoUC.aspx");
         if (!IsPostBack)
         {
             int IdMov = Convert.ToInt32(Request.QueryString["IdMov"]);

@@ -13,6 +13,7 @@ public partial class Consultas_ConsultaUCVisor : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        Util.ValidarUsuarioAcceso("ConsultarInventario.aspx");
         if (!IsPostBack)
         {
             int IdUnidad = Convert.ToInt32(Request.QueryString["IdUnidad"]);

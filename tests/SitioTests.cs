@@ -20,6 +20,11 @@ public class SitioTests
         Navegador n = await Navegador.Ingresar("consulta", "consulta");
         Assert.Contains("Luis Ramos", await n.Abrir("ConsultarUC.aspx"));
         Assert.Contains("txtClave", await n.Abrir("ConsultarMovimientoUC.aspx"));
+        Assert.Contains("txtClave", await n.Abrir("ConsultarMovimientoVisor.aspx?IdMov=1"));
+        Assert.Contains("txtClave", await n.Abrir("ConsultarMovimientoUCVisor.aspx?NumeroUC=UC-0001"));
+        n = new Navegador();
+        Assert.Contains("txtClave", await n.Abrir("ConsultarUCVisor.aspx?IdUnidad=1"));
+        Assert.Contains("txtClave", await n.Abrir("ConsultarInventarioVisor.aspx?NumeroUC=UC-0001"));
     }
 
     [Fact]
