@@ -20,7 +20,7 @@ public partial class Consultas_ConsultaInventarioVisor : System.Web.UI.Page
         if (!IsPostBack)
         {
             string NumeroUC = Request.QueryString["NumeroUC"];
-            int FondoDoc = Convert.ToInt32(Request.QueryString["FondoDoc"]); ;
+            int FondoDoc = Convert.ToInt32(Request.QueryString["FondoDoc"]);
             int Seccion = Convert.ToInt32(Request.QueryString["Seccion"]);
             int Serie = Convert.ToInt32(Request.QueryString["Serie"]);
             int SubSerie = Convert.ToInt32(Request.QueryString["SubSerie"]);
@@ -52,7 +52,7 @@ public partial class Consultas_ConsultaInventarioVisor : System.Web.UI.Page
     protected void RadioButtonList1_SelectedIndexChanged(object sender, EventArgs e)
     {
         string NumeroUC = Request.QueryString["NumeroUC"];
-        int FondoDoc = Convert.ToInt32(Request.QueryString["FondoDoc"]); ;
+        int FondoDoc = Convert.ToInt32(Request.QueryString["FondoDoc"]);
         int Seccion = Convert.ToInt32(Request.QueryString["Seccion"]);
         int Serie = Convert.ToInt32(Request.QueryString["Serie"]);
         int SubSerie = Convert.ToInt32(Request.QueryString["SubSerie"]);

@@ -29,8 +29,8 @@ public partial class Consulta_ConsultaMovimientoUC : System.Web.UI.Page
         String NumeroUC = txtNumeroUC.Text;
         int TipoMovimiento = Convert.ToInt32(rb_tipomov.SelectedValue.Equals(String.Empty) ? "0" : rb_tipomov.SelectedValue);
 
-        DateTime FechaInicio = txtFechaInicio.Text.Equals(String.Empty) ? Convert.ToDateTime(DateTime.MinValue.ToString()) : Convert.ToDateTime(txtFechaInicio.Text);
-        DateTime FechaFin = txtFechaFin.Text.Equals(String.Empty) ? Convert.ToDateTime(DateTime.MinValue.ToString()) : Convert.ToDateTime(txtFechaFin.Text);
+        DateTime FechaInicio = txtFechaInicio.Text.Equals(String.Empty) ? DateTime.MinValue : Convert.ToDateTime(txtFechaInicio.Text);
+        DateTime FechaFin = txtFechaFin.Text.Equals(String.Empty) ? DateTime.MinValue : Convert.ToDateTime(txtFechaFin.Text);
 
         gvw_Datos.DataSource = objMovimientoCabeceraBL.MovimientoUC(NumeroUC, TipoMovimiento, FechaInicio, FechaFin);
         gvw_Datos.DataBind();
@@ -61,8 +61,8 @@ protected void Button2_Click(object sender, EventArgs e)
     {
         String NumeroUC = txtNumeroUC.Text;
         int TipoMovimiento = Convert.ToInt32(rb_tipomov.SelectedValue.Equals(String.Empty) ? "0" : rb_tipomov.SelectedValue);
-        DateTime FechaInicio = txtFechaInicio.Text.Equals(String.Empty) ? Convert.ToDateTime(DateTime.MinValue.ToString()) : Convert.ToDateTime(txtFechaInicio.Text);
-        DateTime FechaFin = txtFechaFin.Text.Equals(String.Empty) ? Convert.ToDateTime(DateTime.MinValue.ToString()) : Convert.ToDateTime(txtFechaFin.Text);
+        DateTime FechaInicio = txtFechaInicio.Text.Equals(String.Empty) ? DateTime.MinValue : Convert.ToDateTime(txtFechaInicio.Text);
+        DateTime FechaFin = txtFechaFin.Text.Equals(String.Empty) ? DateTime.MinValue : Convert.ToDateTime(txtFechaFin.Text);
         string parameters;
         parameters = "NumeroUC=" + HttpUtility.UrlEncode(NumeroUC);
         parameters += "&TipoMovimiento=" + TipoMovimiento.ToString();

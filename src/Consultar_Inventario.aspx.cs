@@ -67,7 +67,7 @@ public partial class Inventario_ConsultaInventario : System.Web.UI.Page
 
     private void CargarData()
     {
-        String NroUC = txt_numerouc.Text.Equals(String.Empty) ? String.Empty : txt_numerouc.Text;
+        String NroUC = txt_numerouc.Text;
         int IdFondoDoc = Convert.ToInt32(ddl_fondodoc.SelectedValue.Equals(String.Empty) ? "0" : ddl_fondodoc.SelectedValue);
         int IdSeccion = Convert.ToInt32(ddl_seccion.SelectedValue.Equals(String.Empty) ? "0" : ddl_seccion.SelectedValue );
         int IdSerie = Convert.ToInt32(ddl_serie.SelectedValue.Equals(String.Empty) ? "0" : ddl_serie.SelectedValue );
