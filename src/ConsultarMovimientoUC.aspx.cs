@@ -53,7 +53,7 @@ public partial class Consulta_ConsultaMovimientoUC : System.Web.UI.Page
     protected void gvw_Datos_RowEditing(Object sender, GridViewEditEventArgs e)
     {
         string IdMov = gvw_Datos.Rows[e.NewEditIndex].Cells[1].Text;
-        Anthem.Manager.RegisterClientScriptBlock(this.GetType(), "_confirm_", "window.open('ConsultarMovimientoVisor.aspx?IdMOv=" + IdMov + "');", false);
+        Anthem.Manager.RegisterClientScriptBlock(this.GetType(), "_confirm_", "window.open('ConsultarMovimientoVisor.aspx?IdMov=" + IdMov + "');", false);
     }
 
 
